@@ -51,7 +51,7 @@ namespace Tiles
 				return 100;
 			}
 		}
-		public override System.Drawing.Bitmap RenderTile(int a, int b)
+		public override Bitmap RenderTile(int a, int b)
 		{
 			int c = 0;
 			int d = b;
@@ -86,7 +86,7 @@ namespace Tiles
 							d += 9;
 						}
 						Bitmap bitmap = new Bitmap(this.FrameWidth, this.FrameHeight);
-						System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+						Graphics graphics = Graphics.FromImage(bitmap);
 						try
 						{
 							graphics.DrawImage(this.h, this.n, new Rectangle(this.FrameWidth * d, c, this.FrameWidth, this.FrameHeight), GraphicsUnit.Pixel);
@@ -95,7 +95,6 @@ namespace Tiles
 						finally
 						{
 							graphics.Dispose();
-							graphics = null;
 						}
 						return bitmap;
 					}
@@ -103,7 +102,7 @@ namespace Tiles
 			}
 			return base.R(d, c, ref this.s);
 		}
-		protected override System.Drawing.Bitmap RenderOffsetTile(int a)
+		protected override Bitmap RenderOffsetTile(int a)
 		{
 			return base.R(20 + a, 0, ref this.s);
 		}
