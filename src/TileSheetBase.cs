@@ -1,4 +1,4 @@
-// The art in src/ is a blank placeholder for the missing art.
+// The art in src/ is a blank placeholder.
 using System.Drawing;
 using System.Drawing.Imaging;
 
