@@ -6,33 +6,33 @@ namespace Tiles
 	{
 		public TileRenderer ()
 		{
-			this.B(true);
+			this.Load(true);
 		}
 		
 		public TileRenderer(bool a)
 		{
 			if (a)
 			{
-				this.B(false);
+				this.Load(false);
 			}
 		}
 		
-		private void B(bool a)
+		private void Load(bool a)
 		{
 			try
 			{
 				TileSheetBase.e = 2;
 				
-				this.Q(TileSheetBase.e);
+				this.Init(TileSheetBase.e);
 				
 				if (a)
 				{
-					this.U(18, TileSheetBase.e, TileSheetBase.e, ref this.h, ref this.g).Close();
+					this.OpenPips(18, TileSheetBase.e, TileSheetBase.e, ref this.h, ref this.g).Close();
 				}
 			}
 			catch
 			{
-				this.P();
+				this.Blank();
 			}
 		}
 		
@@ -100,11 +100,11 @@ namespace Tiles
 					}
 				}
 			}
-			return base.R(d, c, ref this.s);
+			return base.Cut(d, c, ref this.s);
 		}
 		protected override Bitmap RenderOffsetTile(int a)
 		{
-			return base.R(20 + a, 0, ref this.s);
+			return base.Cut(20 + a, 0, ref this.s);
 		}
 		
 	}

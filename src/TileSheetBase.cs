@@ -21,7 +21,7 @@ namespace Tiles
 			return this.RenderOffsetTile(a);
 		}
 		
-		protected void Q(int a)
+		protected void Init(int a)
 		{
 			this.n = new Rectangle(0, 0, this.FrameWidth, this.FrameHeight);
 			this.i = new ImageAttributes();
@@ -30,7 +30,7 @@ namespace Tiles
 			this.l = new Bitmap(typeof(TileSheetBase), "overlay.png");
 		}
 		
-		protected System.IO.Stream U(int a, int b, int c, ref Bitmap d, ref Bitmap f)
+		protected System.IO.Stream OpenPips(int a, int b, int c, ref Bitmap d, ref Bitmap f)
 		{
 			System.IO.Stream x = typeof(TileSheetBase).Assembly.GetManifestResourceStream("Tiles.pips.png");
 			f = new Bitmap(x);
@@ -38,16 +38,16 @@ namespace Tiles
 			return x;
 		}
 		
-		protected void P()
+		protected void Blank()
 		{
 			this.s = this.h = this.l = new Bitmap(1, 1);
 		}
 		
-		protected Bitmap R(int a, int b, ref Bitmap c)
+		protected Bitmap Cut(int a, int b, ref Bitmap c)
 		{
 			if (c == null)
 			{
-				this.Q(TileSheetBase.e);
+				this.Init(TileSheetBase.e);
 			}
 			Bitmap d = new Bitmap(this.FrameWidth, this.FrameHeight);
 			Graphics f = Graphics.FromImage(d);
