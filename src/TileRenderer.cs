@@ -27,7 +27,7 @@ namespace Tiles
 				
 				if (a)
 				{
-					this.OpenPips(18, TileSheetBase.e, TileSheetBase.e, ref this.h, ref this.g).Close();
+					this.OpenPips(18, TileSheetBase.e, TileSheetBase.e, ref this.pips, ref this.g).Close();
 				}
 			}
 			catch
@@ -89,8 +89,8 @@ namespace Tiles
 						Graphics graphics = Graphics.FromImage(bitmap);
 						try
 						{
-							graphics.DrawImage(this.h, this.n, new Rectangle(this.FrameWidth * d, c, this.FrameWidth, this.FrameHeight), GraphicsUnit.Pixel);
-							graphics.DrawImage(this.l, this.n, 0, 0, this.FrameWidth, this.FrameHeight, GraphicsUnit.Pixel, this.i);
+							graphics.DrawImage(this.pips, this.frame, new Rectangle(this.FrameWidth * d, c, this.FrameWidth, this.FrameHeight), GraphicsUnit.Pixel);
+							graphics.DrawImage(this.overlay, this.frame, 0, 0, this.FrameWidth, this.FrameHeight, GraphicsUnit.Pixel, this.key);
 						}
 						finally
 						{
@@ -100,11 +100,11 @@ namespace Tiles
 					}
 				}
 			}
-			return base.Cut(d, c, ref this.s);
+			return base.Cut(d, c, ref this.sheet);
 		}
 		protected override Bitmap RenderOffsetTile(int a)
 		{
-			return base.Cut(20 + a, 0, ref this.s);
+			return base.Cut(20 + a, 0, ref this.sheet);
 		}
 		
 	}

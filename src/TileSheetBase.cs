@@ -7,9 +7,9 @@ namespace Tiles
 	public abstract class TileSheetBase
 	{
 		protected static int e;
-		protected Bitmap s, h, g, l;
-		protected ImageAttributes i;
-		protected Rectangle n;
+		protected Bitmap sheet, pips, g, overlay;
+		protected ImageAttributes key;
+		protected Rectangle frame;
 		
 		public abstract int FrameWidth { get; }
 		public abstract int FrameHeight { get; }
@@ -23,11 +23,11 @@ namespace Tiles
 		
 		protected void Init(int a)
 		{
-			this.n = new Rectangle(0, 0, this.FrameWidth, this.FrameHeight);
-			this.i = new ImageAttributes();
-			this.i.SetColorKey(Color.White, Color.White);
-			this.s = new Bitmap(typeof(TileSheetBase), "sheet.png");
-			this.l = new Bitmap(typeof(TileSheetBase), "overlay.png");
+			this.frame = new Rectangle(0, 0, this.FrameWidth, this.FrameHeight);
+			this.key = new ImageAttributes();
+			this.key.SetColorKey(Color.White, Color.White);
+			this.sheet = new Bitmap(typeof(TileSheetBase), "sheet.png");
+			this.overlay = new Bitmap(typeof(TileSheetBase), "overlay.png");
 		}
 		
 		protected System.IO.Stream OpenPips(int a, int b, int c, ref Bitmap d, ref Bitmap f)
@@ -40,7 +40,7 @@ namespace Tiles
 		
 		protected void Blank()
 		{
-			this.s = this.h = this.l = new Bitmap(1, 1);
+			this.sheet = this.pips = this.overlay = new Bitmap(1, 1);
 		}
 		
 		protected Bitmap Cut(int a, int b, ref Bitmap c)
@@ -53,7 +53,7 @@ namespace Tiles
 			Graphics f = Graphics.FromImage(d);
 			try
 			{
-				f.DrawImage(c, this.n, new Rectangle(this.FrameWidth * a, this.FrameHeight * b, this.FrameWidth, this.FrameHeight), GraphicsUnit.Pixel);
+				f.DrawImage(c, this.frame, new Rectangle(this.FrameWidth * a, this.FrameHeight * b, this.FrameWidth, this.FrameHeight), GraphicsUnit.Pixel);
 			}
 			finally
 			{

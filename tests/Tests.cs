@@ -38,8 +38,8 @@ class Tests : TileRenderer
 		C("new, pip", new TileRenderer().RenderTile(1, 3), 255, 255, 255);
 		C("unread sheet", new TileRenderer(false).RenderTile(1, 1), 255, 255, 255);
 		Tests t = new Tests();
-		t.s = K(1);
-		t.h = K(2);
+		t.sheet = K(1);
+		t.pips = K(2);
 		C("ace", t.RenderTile(2, 1), 5, 0, 1);
 		C("face", t.RenderTile(3, 12), 12, 0, 1);
 		C("a = 5", t.RenderTile(5, 7), 7, 1, 1);
